@@ -1,0 +1,41 @@
+using System.ComponentModel.Composition;
+using System.Diagnostics.CodeAnalysis;
+using System.IO;
+using System.Windows.Input;
+using SoaSE_Mod_Editor.EditorCore;
+
+namespace SoaSE_Mod_Editor.ProjectManagement
+{
+    [SuppressMessage("Microsoft.Design", "CA1001:TypesThatOwnDisposableFieldsShouldBeDisposable")]
+    public class AddAddExistingItemCommandBindingBehavior : AddAddItemCommandBindingBehavior
+    {
+        public AddAddExistingItemCommandBindingBehavior() : base(MenuCommands.AddExistingItemCommand)
+        {
+        }
+
+        [Import]
+        public EditorManager EditorManager { get; set; }
+
+        [Import]
+        public IOpenPromptProvider OpenPromptProvider { get; set; }
+
+        protected override void ExecutedRoutedEvent(object sender, ExecutedRoutedEventArgs e)
+        {
+            e.Handled = true;
+            var paths = OpenPromptProvider.PromptUserForFiles("Add Existing Item", "All Files (*.*)|*.*");
+            foreach (var path in paths)
+            {
+                var pathInfo = new FileInfo(path);
+                // Items are always copied flat into the project root under their own file name.
+                var destinationPath = new FileInfo(Path.Combine(ProjectManager.Project.RootDirectory, pathInfo.Name));
+                // Skips copying a file onto itself; CopyTo without overwrite throws if a different
+                // file already has that name.
+                if (pathInfo.FullName != destinationPath.FullName)
+                    pathInfo.CopyTo(destinationPath.FullName);
+                // Adding the same file twice leaves a duplicate entry in the project list.
+                ProjectManager.Project.FilesInfo.Add(destinationPath);
+                EditorManager.OpenOrActivateEditorForFile(destinationPath);
+            }
+        }
+    }
+}

@@ -1,0 +1,48 @@
+using System.Windows;
+using System.Windows.Threading;
+using Microsoft.Practices.ServiceLocation;
+using SoaSE_Mod_Editor.EditorCore;
+using SoaSE_Mod_Editor.ProjectManagement;
+using System.IO;
+
+namespace SoaSE_Mod_Editor.Shell
+{
+    public partial class App : Application
+    {
+        /// <summary>
+        /// The bootstrapper must run first, because the project and editor managers are resolved
+        /// through the service locator it sets up.
+        /// </summary>
+        protected override void OnStartup(StartupEventArgs e)
+        {
+            base.OnStartup(e);
+
+            Bootstrapper bootstrapper = new Bootstrapper();
+            bootstrapper.Run();
+
+            if (e.Args.Length > 0)
+            {
+                // Only the first argument is used; any others are ignored.
+                var path = e.Args[0];
+
+                var fileInfo = new FileInfo(path);
+
+                var projectManager = ServiceLocator.Current.GetInstance<ProjectManager>();
+
+                // The extension comparison is case-sensitive, so ".SOASEMOD" is opened as a single
+                // file instead.
+                if (fileInfo.Extension == ".soasemod")
+                    using (var reader = fileInfo.OpenText())
+                        projectManager.ParseProjectFile(reader);
+                else
+                {
+                    // Any other file is opened inside a temporary project so the editor has a
+                    // project to attach it to.
+                    projectManager.CreateTemporaryProjectFile();
+                    projectManager.Project.FilesInfo.Add(fileInfo);
+                    ServiceLocator.Current.GetInstance<EditorManager>().OpenOrActivateEditorForFile(fileInfo);
+                }
+            }
+        }
+    }
+}
