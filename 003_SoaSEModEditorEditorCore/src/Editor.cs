@@ -2,7 +2,6 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using Microsoft.Practices.Prism;
-using SoaSE_Mod_Editor.Classes;
 using Microsoft.Practices.Prism.ViewModel;
 using System.Windows.Input;
 

@@ -1,6 +1,5 @@
 using Microsoft.Practices.Prism.Modularity;
 using Microsoft.Practices.Prism.Regions;
-using SoaSE_Mod_Editor.Classes;
 using Microsoft.Practices.Prism.MefExtensions.Modularity;
 
 namespace SoaSE_Mod_Editor.EditorCore {

@@ -100,7 +100,7 @@ namespace SoaSE_Mod_Editor.ProjectManagement
 
         public IEnumerable<SinsVersion> GetSupportedVersions()
         {
-            var allVersions = new[] { SinsVersion.Vanilla, SinsVersion.Version1, SinsVersion.Version2, SinsVersion.Version3, SinsVersion.Version4 };
+            var allVersions = new[] { SinsVersion.Vanilla, SinsVersion.Entrenchment, SinsVersion.Diplomacy, SinsVersion.Rebellion };
             // Lists Vanilla plus each version whose plugin folder exists.
             return allVersions.Where(
                 version => version == SinsVersion.Vanilla || new DirectoryInfo(Path.Combine("Version Contexts", version.ToString())).Exists);

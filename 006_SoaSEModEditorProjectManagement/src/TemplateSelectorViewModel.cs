@@ -1,6 +1,6 @@
 using System.Collections.ObjectModel;
 using Microsoft.Practices.Prism.ViewModel;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 
 namespace SoaSE_Mod_Editor.ProjectManagement
 {

@@ -1,6 +1,6 @@
 using System.Windows;
 using System.Windows.Threading;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using SoaSE_Mod_Editor.EditorCore;
 using SoaSE_Mod_Editor.ProjectManagement;
 using System.IO;

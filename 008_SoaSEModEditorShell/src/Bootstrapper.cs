@@ -7,7 +7,7 @@ using System.ComponentModel.Composition.Hosting;
 using System.ComponentModel.Composition;
 using System.IO;
 using System.ComponentModel.Composition.Primitives;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using SoaSE_Mod_Editor.EditorCore;
 using SoaSE_Mod_Editor.ProjectManagement;
 

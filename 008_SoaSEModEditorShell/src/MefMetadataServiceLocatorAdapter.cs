@@ -1,5 +1,5 @@
 using Microsoft.Practices.Prism.MefExtensions;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.Composition;

@@ -5,7 +5,7 @@ using System.Windows.Data;
 using System.Windows.Input;
 using SoaSE_Mod_Editor.EditorCore;
 using SoaSE_Mod_Editor.ProjectManagement;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 
 namespace SoaSE_Mod_Editor.Shell
 {
