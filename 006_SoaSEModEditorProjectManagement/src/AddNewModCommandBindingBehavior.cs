@@ -37,6 +37,7 @@ namespace SoaSE_Mod_Editor.ProjectManagement
             if (sinsVersion == null)
                 return;
             project.SinsVersion = sinsVersion.Value;
+            project.RootDirectory = new FileInfo(path).DirectoryName;
             // Assigned before saving because SaveProjectFile serializes ProjectManager.Project,
             // not the local variable.
             ProjectManager.Project = project;
