@@ -80,7 +80,7 @@ namespace SoaSE_Mod_Editor.ProjectManagement
                 return true;
             string versionString = version.ToString();
             // Relative to the process working directory, not the executable folder.
-            string versionContextPath = Path.Combine("Version Contexts", versionString);
+            string versionContextPath = Path.GetFullPath(Path.Combine("Version Contexts", versionString));
             DirectoryInfo verisonDirectory = new DirectoryInfo(versionContextPath);
             if (!verisonDirectory.Exists)
             {
