@@ -4,30 +4,25 @@ using Microsoft.Win32;
 
 namespace Ookii.Dialogs.Wpf
 {
-    public abstract class VistaFileDialog
+    public abstract class VistaFileDialog<TDialog> where TDialog : FileDialog, new()
     {
-        private readonly FileDialog dialog;
+        protected readonly TDialog Dialog = new TDialog();
 
-        protected VistaFileDialog(FileDialog dialog)
-        {
-            this.dialog = dialog;
-        }
+        public string Title { get => this.Dialog.Title; set => this.Dialog.Title = value; }
 
-        public string Title { get => this.dialog.Title; set => this.dialog.Title = value; }
+        public string Filter { get => this.Dialog.Filter; set => this.Dialog.Filter = value; }
 
-        public string Filter { get => this.dialog.Filter; set => this.dialog.Filter = value; }
+        public bool CheckFileExists { get => this.Dialog.CheckFileExists; set => this.Dialog.CheckFileExists = value; }
 
-        public bool CheckFileExists { get => this.dialog.CheckFileExists; set => this.dialog.CheckFileExists = value; }
+        public bool CheckPathExists { get => this.Dialog.CheckPathExists; set => this.Dialog.CheckPathExists = value; }
 
-        public bool CheckPathExists { get => this.dialog.CheckPathExists; set => this.dialog.CheckPathExists = value; }
+        public bool DereferenceLinks { get => this.Dialog.DereferenceLinks; set => this.Dialog.DereferenceLinks = value; }
 
-        public bool DereferenceLinks { get => this.dialog.DereferenceLinks; set => this.dialog.DereferenceLinks = value; }
-
-        public bool ValidateNames { get => this.dialog.ValidateNames; set => this.dialog.ValidateNames = value; }
+        public bool ValidateNames { get => this.Dialog.ValidateNames; set => this.Dialog.ValidateNames = value; }
 
         public bool? ShowDialog()
         {
-            return this.dialog.ShowDialog();
+            return this.Dialog.ShowDialog();
         }
     }
 }

@@ -4,23 +4,10 @@ using Microsoft.Win32;
 
 namespace Ookii.Dialogs.Wpf
 {
-    public class VistaOpenFileDialog : VistaFileDialog
+    public class VistaOpenFileDialog : VistaFileDialog<OpenFileDialog>
     {
-        private readonly OpenFileDialog dialog;
+        public bool Multiselect { get => this.Dialog.Multiselect; set => this.Dialog.Multiselect = value; }
 
-        public VistaOpenFileDialog()
-            : this(new OpenFileDialog())
-        {
-        }
-
-        private VistaOpenFileDialog(OpenFileDialog dialog)
-            : base(dialog)
-        {
-            this.dialog = dialog;
-        }
-
-        public bool Multiselect { get => this.dialog.Multiselect; set => this.dialog.Multiselect = value; }
-
-        public string[] FileNames { get => this.dialog.FileNames; }
+        public string[] FileNames { get => this.Dialog.FileNames; }
     }
 }

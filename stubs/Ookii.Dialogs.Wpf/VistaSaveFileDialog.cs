@@ -4,27 +4,14 @@ using Microsoft.Win32;
 
 namespace Ookii.Dialogs.Wpf
 {
-    public class VistaSaveFileDialog : VistaFileDialog
+    public class VistaSaveFileDialog : VistaFileDialog<SaveFileDialog>
     {
-        private readonly SaveFileDialog dialog;
+        public bool AddExtension { get => this.Dialog.AddExtension; set => this.Dialog.AddExtension = value; }
 
-        public VistaSaveFileDialog()
-            : this(new SaveFileDialog())
-        {
-        }
+        public bool CreatePrompt { get => this.Dialog.CreatePrompt; set => this.Dialog.CreatePrompt = value; }
 
-        private VistaSaveFileDialog(SaveFileDialog dialog)
-            : base(dialog)
-        {
-            this.dialog = dialog;
-        }
+        public bool OverwritePrompt { get => this.Dialog.OverwritePrompt; set => this.Dialog.OverwritePrompt = value; }
 
-        public bool AddExtension { get => this.dialog.AddExtension; set => this.dialog.AddExtension = value; }
-
-        public bool CreatePrompt { get => this.dialog.CreatePrompt; set => this.dialog.CreatePrompt = value; }
-
-        public bool OverwritePrompt { get => this.dialog.OverwritePrompt; set => this.dialog.OverwritePrompt = value; }
-
-        public string FileName { get => this.dialog.FileName; }
+        public string FileName { get => this.Dialog.FileName; }
     }
 }

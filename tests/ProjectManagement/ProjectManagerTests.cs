@@ -50,10 +50,10 @@ namespace SoaSE_Mod_Editor.Tests.ProjectManagement
             string projectPath = Path.Combine(root, "a.soasemod");
             var saved = new Project { RootDirectory = root, SinsVersion = SinsVersion.Vanilla };
             saved.FilesInfo.Add(new FileInfo(Path.Combine(root, "a.txt")));
-            var manager = new ProjectManager { Project = saved };
+            var savingManager = new ProjectManager { Project = saved };
             using (var writer = new StreamWriter(projectPath))
             {
-                manager.SaveProjectFile(writer);
+                savingManager.SaveProjectFile(writer);
             }
 
             using (var reader = new StreamReader(projectPath))
