@@ -19,6 +19,9 @@ namespace SoaSE_Mod_Editor.ProjectManagement
         [Import]
         public IOpenPromptProvider OpenPromptProvider { get; set; }
 
+        [Import]
+        public IMessageProvider MessageProvider { get; set; }
+
         protected override void ExecutedRoutedEvent(object sender, ExecutedRoutedEventArgs e)
         {
             e.Handled = true;
@@ -28,10 +31,18 @@ namespace SoaSE_Mod_Editor.ProjectManagement
                 var pathInfo = new FileInfo(path);
                 // Items are always copied flat into the project root under their own file name.
                 var destinationPath = new FileInfo(Path.Combine(ProjectManager.Project.RootDirectory, pathInfo.Name));
-                // Skips copying a file onto itself; CopyTo without overwrite throws if a different
-                // file already has that name.
+                // Skips copying a file onto itself; a different file that already has that name
+                // in the root is kept, and this one is not added.
                 if (pathInfo.FullName != destinationPath.FullName)
+                {
+                    if (destinationPath.Exists)
+                    {
+                        MessageProvider.ShowMessage("A file named " + pathInfo.Name +
+                                                    " is already in the project folder.  " + pathInfo.FullName + " was not added.");
+                        continue;
+                    }
                     pathInfo.CopyTo(destinationPath.FullName);
+                }
                 // Adding the same file twice leaves a duplicate entry in the project list.
                 ProjectManager.Project.FilesInfo.Add(destinationPath);
                 EditorManager.OpenOrActivateEditorForFile(destinationPath);

@@ -88,9 +88,10 @@ namespace SoaSE_Mod_Editor.ProjectManagement
         private void UpdateFileNames()
         {
             // Paths under RootDirectory are stored relative, e.g. "C:\mod\a.xml" with root
-            // "C:\mod" becomes "a.xml"; other paths stay absolute. The query is deferred, so it is
-            // read again on each enumeration.
-            FileNames = FilesInfo.Select(info => RootDirectory.Length > 0 && info.FullName.StartsWith(RootDirectory)
+            // "C:\mod" becomes "a.xml"; other paths, "C:\mod2\a.xml" among them, stay absolute. The
+            // query is deferred, so it is read again on each enumeration.
+            FileNames = FilesInfo.Select(info => RootDirectory.Length > 0
+                                                 && info.FullName.StartsWith(RootDirectory.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar)
                                                      ? info.FullName.Substring(RootDirectory.Length)
                                                            .TrimStart(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar)
                                                      : info.FullName);
