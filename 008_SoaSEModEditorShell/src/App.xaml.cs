@@ -1,3 +1,4 @@
+using System;
 using System.Windows;
 using System.Windows.Threading;
 using CommonServiceLocator;
@@ -29,9 +30,8 @@ namespace SoaSE_Mod_Editor.Shell
 
                 var projectManager = ServiceLocator.Current.GetInstance<ProjectManager>();
 
-                // The extension comparison is case-sensitive, so ".SOASEMOD" is opened as a single
-                // file instead.
-                if (fileInfo.Extension == ".soasemod")
+                // The extension is compared ignoring case, so ".SOASEMOD" opens as a mod too.
+                if (string.Equals(fileInfo.Extension, ".soasemod", StringComparison.OrdinalIgnoreCase))
                     using (var reader = fileInfo.OpenText())
                         projectManager.ParseProjectFile(reader);
                 else
@@ -39,7 +39,9 @@ namespace SoaSE_Mod_Editor.Shell
                     // Any other file is opened inside a temporary project so the editor has a
                     // project to attach it to.
                     projectManager.CreateTemporaryProjectFile();
-                    projectManager.Project.FilesInfo.Add(fileInfo);
+                    // No project is made when the version prompt is cancelled; the file still opens.
+                    if (projectManager.Project != null)
+                        projectManager.Project.FilesInfo.Add(fileInfo);
                     ServiceLocator.Current.GetInstance<EditorManager>().OpenOrActivateEditorForFile(fileInfo);
                 }
             }
