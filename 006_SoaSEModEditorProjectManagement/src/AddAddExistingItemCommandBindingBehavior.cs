@@ -43,7 +43,7 @@ namespace SoaSE_Mod_Editor.ProjectManagement
                     }
                     pathInfo.CopyTo(destinationPath.FullName);
                 }
-                // Adding the same file twice leaves a duplicate entry in the project list.
+                // Adding a file of the root itself twice leaves a duplicate entry in the project list.
                 ProjectManager.Project.FilesInfo.Add(destinationPath);
                 EditorManager.OpenOrActivateEditorForFile(destinationPath);
             }
