@@ -23,7 +23,7 @@ namespace SoaSE_Mod_Editor.EditorCore {
         public void OpenOrActivateEditorForFile(FileInfo fileInfo) {
             // Views are keyed by file name only, so two files with the same name in different
             // folders share one editor.
-            IRegion editorRegion = this.RegionManager.Regions["EditorRegion"];
+            IRegion editorRegion = this.RegionManager.Regions[RegionNames.EditorRegion];
             if (editorRegion.GetView(fileInfo.Name) != null) {
                 editorRegion.Activate(editorRegion.GetView(fileInfo.Name));
                 return;
@@ -56,7 +56,7 @@ namespace SoaSE_Mod_Editor.EditorCore {
         /// </summary>
         /// <param name="editorName">The unique id of an editor (usually the filename)</param>
         public void CloseEditor(string editorName) {
-            IRegion editorRegion = this.RegionManager.Regions["EditorRegion"];
+            IRegion editorRegion = this.RegionManager.Regions[RegionNames.EditorRegion];
             // Cast throws if no view has this name or it is not an Editor.
             Editor editorToClose = (Editor)editorRegion.GetView(editorName);
             EditorViewModel eVM = (EditorViewModel)editorToClose.DataContext;

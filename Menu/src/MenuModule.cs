@@ -19,7 +19,7 @@ namespace SoaSE_Mod_Editor.Menu
         {
             // Prism creates the view when a region named exactly MenuRegion appears, so the shell
             // must use this name.
-            RegionManager.RegisterViewWithRegion("MenuRegion", typeof(MenuView));
+            RegionManager.RegisterViewWithRegion(RegionNames.MenuRegion, typeof(MenuView));
         }
     }
 }

@@ -15,7 +15,7 @@ namespace SoaSE_Mod_Editor.ProjectView
         {
             // The view is resolved through MEF when the region is first shown, so the view model
             // and its imports come with it.
-            RegionManager.RegisterViewWithRegion("ProjectViewRegion" ,typeof(ProjectViewView));
+            RegionManager.RegisterViewWithRegion(RegionNames.ProjectViewRegion, typeof(ProjectViewView));
         }
 
         /// <summary>
