@@ -25,7 +25,7 @@ namespace SoaSE_Mod_Editor.BuildSystem
         protected override void BuildFilesToFinalLocation(IEnumerable<BuildFileInfo> builtFiles)
         {
             string modFolder = GetModFolderName();
-            DirectoryInfo projectsDirInfo = TryGetModDirectory();
+            DirectoryInfo projectsDirInfo = GetModDirectory();
             // The output folder is rebuilt from scratch every build so files removed from the
             // project do not linger.
             DirectoryInfo modRoot = new DirectoryInfo(
@@ -74,7 +74,7 @@ namespace SoaSE_Mod_Editor.BuildSystem
 
         protected abstract FileVersionInfo GetExeVersion();
 
-        private DirectoryInfo TryGetModDirectory()
+        private DirectoryInfo GetModDirectory()
         {
             // First throws if no path provider matches the project's version.
             var pathProvider = PathProviders.First(

@@ -81,8 +81,8 @@ namespace SoaSE_Mod_Editor.ProjectManagement
             string versionString = version.ToString();
             // Relative to the process working directory, not the executable folder.
             string versionContextPath = Path.GetFullPath(Path.Combine("Version Contexts", versionString));
-            DirectoryInfo verisonDirectory = new DirectoryInfo(versionContextPath);
-            if (!verisonDirectory.Exists)
+            DirectoryInfo versionDirectory = new DirectoryInfo(versionContextPath);
+            if (!versionDirectory.Exists)
             {
                 messageProvider.ShowMessage("The " + versionString +
                                             " Version Context has not been installed.  The project could not be loaded.");

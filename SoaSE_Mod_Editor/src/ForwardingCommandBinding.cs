@@ -9,25 +9,25 @@ namespace SoaSE_Mod_Editor
     /// </summary>
     public class ForwardingCommandBinding : CommandBinding
     {
-        private ICommand reciever;
+        private ICommand receiver;
 
-        public ForwardingCommandBinding(RoutedCommand routedCommand, ICommand recievingCommand)
+        public ForwardingCommandBinding(RoutedCommand routedCommand, ICommand receivingCommand)
             :base(routedCommand)
         {
             // Checked eagerly so that neither forwarder ever meets a null receiver.
-            if (recievingCommand == null)
+            if (receivingCommand == null)
             {
-                throw new ArgumentNullException("recievingCommand");
+                throw new ArgumentNullException("receivingCommand");
             }
 
             Executed += ExecutedForwarder;
             CanExecute += CanExecuteForwarder;
-            reciever = recievingCommand;
+            receiver = receivingCommand;
         }
 
         private void ExecutedForwarder(object sender, ExecutedRoutedEventArgs e)
         {
-            reciever.Execute(e.Parameter);
+            receiver.Execute(e.Parameter);
             // Marked handled so that bindings higher up the tree do not also run the command.
             e.Handled = true;
         }
@@ -36,7 +36,7 @@ namespace SoaSE_Mod_Editor
         {
             // Enablement mirrors the receiver for the same parameter, so a disabled receiver
             // disables the routed command.
-            e.CanExecute = reciever.CanExecute(e.Parameter);
+            e.CanExecute = receiver.CanExecute(e.Parameter);
             e.Handled = true;
         }
 
