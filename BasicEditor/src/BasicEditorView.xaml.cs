@@ -25,7 +25,7 @@ namespace SoaSE_Mod_Editor.BasicEditor
         /// </summary>
         [ImportingConstructor]
         public BasicEditorView(BasicEditorViewModel viewModel)
-            : base((EditorCore.EditorViewModel)viewModel)
+            : base(viewModel)
         {
             InitializeComponent();
         }

@@ -54,8 +54,7 @@ namespace SoaSE_Mod_Editor.BuildSystem
                 {
                     foreach (var file in fileGroup)
                     {
-                        var buildFileInfo = task.BuildFile(file);
-                        finishedFiles.Add(buildFileInfo);
+                        finishedFiles.Add(task.BuildFile(file));
                     }
                 }
             }

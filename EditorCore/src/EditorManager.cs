@@ -29,12 +29,10 @@ namespace SoaSE_Mod_Editor.EditorCore {
                 return;
             }
 
-            string extension = fileInfo.Extension;
-
             IEnumerable<Lazy<Editor, IExtensionMetadata>> import = ServiceLocator.Current.GetAllInstances<Lazy<Editor, IExtensionMetadata>>();
             // SingleOrDefault throws if two plug-ins claim the same extension, and yields null if
             // none does.
-            Editor editor = import.Where(editorToCheck => editorToCheck.Metadata.Extension == extension).Select(editorVar => editorVar.Value).SingleOrDefault();
+            Editor editor = import.Where(editorToCheck => editorToCheck.Metadata.Extension == fileInfo.Extension).Select(editorVar => editorVar.Value).SingleOrDefault();
             if (editor == null) {
                 //this part assumes that this will find only one, in case a plugin screws that up (this won't prevent it from doing so)
                 editor = import.Where(editorToCheck => editorToCheck.Metadata.Extension == null).Select(editorVar => editorVar.Value).Single();

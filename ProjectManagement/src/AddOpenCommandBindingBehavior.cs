@@ -34,8 +34,7 @@ namespace  SoaSE_Mod_Editor.ProjectManagement
                 // left unchanged.
                 foreach (var path in paths)
                 {
-                    var fileInfo = new FileInfo(path);
-                    ProjectManager.Project.FilesInfo.Add(fileInfo);
+                    ProjectManager.Project.FilesInfo.Add(new FileInfo(path));
                 }
             }
             foreach (var path in paths)

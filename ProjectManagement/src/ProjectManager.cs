@@ -46,10 +46,9 @@ namespace SoaSE_Mod_Editor.ProjectManagement
 
         public void ParseProjectFile(TextReader projectFile)
         {
-            var projectFileAsString = projectFile.ReadToEnd();
             // Reading the text before the stream checks means the whole file is consumed even when
             // the version context fails to load.
-            var project = JsonConvert.DeserializeObject<Project>(projectFileAsString);
+            var project = JsonConvert.DeserializeObject<Project>(projectFile.ReadToEnd());
             var reader = projectFile as StreamReader;
             // RootDirectory can be inferred only when the reader wraps a file stream; otherwise it
             // stays empty and relative names resolve against the working directory.
@@ -69,8 +68,7 @@ namespace SoaSE_Mod_Editor.ProjectManagement
 
         public void SaveProjectFile(TextWriter projectFile)
         {
-            var projectFileAsString = JsonConvert.SerializeObject(Project);
-            projectFile.Write(projectFileAsString);
+            projectFile.Write(JsonConvert.SerializeObject(Project));
         }
 
         private bool TryLoadVersionContext(SinsVersion version)

@@ -24,9 +24,7 @@ namespace SoaSE_Mod_Editor.Shell
             if (e.Args.Length > 0)
             {
                 // Only the first argument is used; any others are ignored.
-                var path = e.Args[0];
-
-                var fileInfo = new FileInfo(path);
+                var fileInfo = new FileInfo(e.Args[0]);
 
                 var projectManager = ServiceLocator.Current.GetInstance<ProjectManager>();
 
